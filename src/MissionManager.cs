@@ -263,7 +263,7 @@ public class MissionManager : MonoBehaviour
 	/// Maps "level1" through "level20" to the assigned objects by exact, case-sensitive match. Any
 	/// other string, including "level0" or "level21", gives null.
 	/// </summary>
-	GameObject getLevel( string level)
+	public GameObject getLevel( string level)
 	{
 		if(level == "level1")return level1;
 		if(level == "level2")return level2;
@@ -330,9 +330,9 @@ public class MissionManager : MonoBehaviour
     public void LoadMission()
     {
             
-            // The level name here is one lower than the mission number. Mission 3 passes "level2",
-            // and mission 1 passes "level0".
-            currentMission.play("level"+(UserPrefs.currentMissionNo - 1),getEnvironment(UserPrefs.currentEnvironmentNo));
+            // The level name matches the mission number, as in the table's levelPath: mission 3
+            // passes "level3".
+            currentMission.play("level"+UserPrefs.currentMissionNo,getEnvironment(UserPrefs.currentEnvironmentNo));
             // player position set here
          	currentMission.PlayerPosition = MissionControler.PlayerPosition.MAP;
         

@@ -1,0 +1,7 @@
+public class EnemyEnums
+{
+    public enum Name
+    {
+        GREEN_ZOMBIE
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class SoldierCameraCS : MonoBehaviour
+{
+    public static bool aim = false;
+}

@@ -1,0 +1,13 @@
+// Stand-in for the Unity engine's Component, not the engine: only what this project calls.
+namespace UnityEngine
+{
+    public class Component : Object
+    {
+        public GameObject gameObject { get; internal set; }
+
+        public Transform transform
+        {
+            get { return gameObject.transform; }
+        }
+    }
+}
