@@ -10,6 +10,8 @@ public class MissionStartTests
     [Fact]
     public void TheLevelSceneStartsTheMissionInUserPrefs()
     {
+        // Builds the scene before its objects are looked up.
+        MissionManager manager = TestScene.manager;
         GameObject player = GameObject.FindGameObjectWithTag("Player");
         GameObject marker = GameObject.FindGameObjectWithTag("PlayerPosition");
         player.transform.position = new Vector3(0f, 0f, 0f);
@@ -22,8 +24,8 @@ public class MissionStartTests
 
         Assert.Same(MissionManager.mission[2], MissionManager.currentMission.missionInfo);
         Assert.Equal(MissionControler.EnemyFireRateLevel.SLOW, MissionManager.getEnemyFireRateLevel());
-        Assert.Same(TestScene.manager.level3, MissionManager.getCurrentLevelPrefab());
-        Assert.True(TestScene.manager.level3.activeSelf);
+        Assert.Same(manager.level3, MissionManager.getCurrentLevelPrefab());
+        Assert.True(manager.level3.activeSelf);
         Assert.Equal(marker.transform.position, player.transform.position);
         Assert.Equal(marker.transform.rotation, player.transform.rotation);
         Assert.Equal((int)MissionControler.ITEM_ID.AdvancePistol + 1, WeaponController.currentWeapon);

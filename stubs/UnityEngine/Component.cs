@@ -3,11 +3,5 @@ namespace UnityEngine
 {
     public class Component : Object
     {
-        public GameObject gameObject { get; internal set; }
-
-        public Transform transform
-        {
-            get { return gameObject.transform; }
-        }
     }
 }

@@ -28,7 +28,6 @@ namespace UnityEngine
         public T AddComponent<T>() where T : Component
         {
             T component = System.Activator.CreateInstance<T>();
-            component.gameObject = this;
             components.Add(component);
             // Unity runs a component's Awake as it is added.
             typeof(T).GetMethod("Awake", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, null);
