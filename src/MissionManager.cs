@@ -348,10 +348,10 @@ public class MissionManager : MonoBehaviour
                 if (go_player)
                 { // player rotation from empty object in the scene
                     go_player.transform.rotation = playerPositionTransform.rotation;
+                    // Position is copied from the marker too, so the player starts exactly at the
+                    // marker's pose.
+                    go_player.transform.position = playerPositionTransform.position;
                 }
-                // Position is copied from the marker too, so the player starts exactly at the
-                // marker's pose.
-                go_player.transform.position = playerPositionTransform.position;
             }
 		
         // Runs after the player is placed, followed by clearing the counters for the new run.

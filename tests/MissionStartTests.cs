@@ -52,4 +52,26 @@ public class MissionStartTests
         Assert.Equal(environment, environments.Single(shown => shown.activeSelf).name);
         Assert.Equal(level, MissionManager.getCurrentLevelPrefab()?.name);
     }
+
+    [Fact]
+    public void ASceneWithoutAPlayerStillClearsTheCounters()
+    {
+        // Builds the scene before its player is looked up.
+        MissionManager manager = TestScene.manager;
+        GameObject player = GameObject.FindGameObjectWithTag("Player");
+        manager.level3.SetActive(false);
+        MissionManager.headShots = 2;
+        player.SetActive(false);
+        try
+        {
+            TestScene.Start(3);
+        }
+        finally
+        {
+            player.SetActive(true);
+        }
+
+        Assert.True(manager.level3.activeSelf);
+        Assert.Equal(0, MissionManager.headShots);
+    }
 }
